@@ -33,7 +33,7 @@ public class NoGoldVisuals : BaseUnityPlugin
             // no gold still goes through orig.
             RoR2.TeamManager.instance.GiveTeamExperience(
                 damageReport.attackerTeamIndex,
-                (ulong)self.expReward
+                self.expReward
             );
         }
         else
